@@ -417,13 +417,13 @@ public class Gamecontroller3 : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("lvl22", 1);
             }
-            if (LevelSelectionAttack.LevelNo == 13)
+            if (LevelSelectionAttack2.LevelNo == 13)
             {
                 PlayerPrefs.SetInt("lvl23", 1);
             }
             if (LevelSelectionAttack2.LevelNo == 14)
             {
-                PlayerPrefs.SetInt("lv24", 1);
+                PlayerPrefs.SetInt("lvl24", 1);
             }
             if (LevelSelectionAttack2.LevelNo == 15)
             {
@@ -505,7 +505,7 @@ public class Gamecontroller3 : MonoBehaviour {
             }
             if (LevelSelectionAttack2.LevelNo == 11)
             {
-                PlayerPrefs.SetInt("lv21", 1);
+                PlayerPrefs.SetInt("lvl21", 1);
             }
             if (LevelSelectionAttack2.LevelNo == 12)
             {

@@ -160,7 +160,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
             l11.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("lvl22") == 1)
+        if (PlayerPrefs.GetInt("lvl21") == 1)
         {
             l12.SetActive(false);
         }
@@ -175,29 +175,34 @@ public class LevelSelectionAttack2 : MonoBehaviour {
             l14.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("lv24") == 1)
+        if (PlayerPrefs.GetInt("lvl24") == 1)
         {
             l15.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("lvl19") == 1)
+        if (PlayerPrefs.GetInt("lvl25") == 1)
         {
             l16.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("lvl25") == 1)
+        if (PlayerPrefs.GetInt("lvl26") == 1)
         {
             l17.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("lvl26") == 1)
+        if (PlayerPrefs.GetInt("lvl27") == 1)
         {
             l18.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("lvl27") == 1)
+        if (PlayerPrefs.GetInt("lvl28") == 1)
         {
             l19.SetActive(false);
+        }
+
+        if (PlayerPrefs.GetInt("lvl29") == 1)
+        {
+            l20.SetActive(false);
         }
 	}
 	public void lv1()

@@ -181,7 +181,7 @@ public class LevelSelectionChallange : MonoBehaviour {
 		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text9.SetActive(true);
-	 LevelNo= 9;	
+	 LevelNo= 10;	
 	}
 	
 	
