@@ -31,7 +31,7 @@ public static class Host
 		"Mines", "GunsPanel", "sucessfullbuy", "UnabletoBuyPanel", "BuyCoinPanel", "PleaseBuy", "Swaord", "Swaordpanel" }
 		.Concat(Enumerable.Range(1, 20).SelectMany(n => new[] { "Text" + n, "lv" + n })));
 
-	public static MonoBehaviour Script;
+	static MonoBehaviour Script;
 	static readonly List<(FieldInfo field, GameObject placeholder)> placeholders = new List<(FieldInfo, GameObject)>();
 
 	static Host()
