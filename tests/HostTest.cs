@@ -18,8 +18,6 @@ public abstract class HostTest
 
 	protected static string[] Shown(string screen) => (Line(screen, "shown:") ?? throw new Exception("no screen: " + screen)).Split(' ', StringSplitOptions.RemoveEmptyEntries).Skip(1).ToArray();
 
-	protected static string Scene(string screen) => screen.Split(Environment.NewLine)[0];
-
 	protected static string Line(string screen, string start) => screen.Split(Environment.NewLine).FirstOrDefault(l => l.StartsWith(start));
 
 	protected static void Prefs(params (string key, int value)[] prefs)
