@@ -162,6 +162,8 @@ public static class Host
 				: placeholder);
 			placeholders.Add((field, placeholder));
 		}
+		if (Script is LevelSelectionChallange challenge)
+			challenge.Fill.fillAmount = 0; // the scene lays its loading bar out empty
 		if (!(Script is Gamecontroller2 || Script is Gamecontroller3))
 			return;
 		GameObject Placeholder(string name) => placeholders.First(p => p.field.Name == name).placeholder;

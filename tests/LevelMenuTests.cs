@@ -1,6 +1,4 @@
 using System.Linq;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class LevelMenuTests : HostTest
@@ -74,12 +72,13 @@ public class LevelMenuTests : HostTest
 		screen = Play("click lv10");
 		Assert.Contains("Text9", Shown(screen));
 		Assert.Equal(10, LevelSelectionChallange.LevelNo);
-		GameObject.Find("Fill").GetComponent<Image>().fillAmount = 0;
+		Assert.Equal("Fill = 0", Line(screen, "Fill ="));
 		screen = Play("click Ok");
 		Assert.Contains("loading", Shown(screen));
-		Assert.Contains("Fill = 0.0035", screen);
-		Assert.Contains("Fill = 0.007", Play("wait 0.02"));
-		Assert.StartsWith("scene GamePlay1", Play("wait 3"));
+		Assert.Equal("Fill = 0.0035", Line(screen, "Fill ="));
+		Assert.Equal("Fill = 0.007", Line(Play("wait 0.02"), "Fill ="));
+		Assert.StartsWith("scene Level-Selection-Challange", Play("wait 2.95"));
+		Assert.StartsWith("scene GamePlay1", Play("wait 0.05"));
 		Assert.StartsWith("scene Selct-Scen", Play("load Level-Selection-Challange", "click back"));
 		Assert.StartsWith("scene Selct-Scen", Play("load Level-Selection-Challange", "key Escape"));
 	}
