@@ -480,6 +480,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("lv29",1);
 			}
+			PlayerPrefs.Save();
 			mybool = true;
 			clear = false;
 			if(!myAd)
@@ -628,7 +629,6 @@ public class Gamecontroller2 : MonoBehaviour {
 		Heath.SetActive(false);
 		Pusebtn.SetActive(false);
 		Time.timeScale = 0;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		if(!myAd)
 		{
 			AdsManager.Instance.ShowLevelPauseCompleteQuitAds(AdsTypeAndDefaultSetting.levelcomplete);

@@ -316,7 +316,7 @@ public class Gamecontroller3 : MonoBehaviour {
         print(enemies.Length);
         remaining_enemy.text = enemies.Length + "  / " + totalenemy.ToString();
 
-        if (lvlfailled && !mybool || Friend.Length <= 0)
+        if ((lvlfailled || Friend.Length <= 0) && !mybool)
         {
             Time.timeScale = 0f;
             Radar.SetActive(false);
@@ -445,6 +445,7 @@ public class Gamecontroller3 : MonoBehaviour {
             {
                 PlayerPrefs.SetInt("lvl29", 1);
             }
+            PlayerPrefs.Save();
 
             mybool = true;
         }
