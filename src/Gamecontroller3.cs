@@ -588,7 +588,6 @@ public class Gamecontroller3 : MonoBehaviour {
         Heath.SetActive(false);
         Pusebtn.SetActive(false);
         Time.timeScale = 0f;
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public void restart()
     {
