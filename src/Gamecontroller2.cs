@@ -52,7 +52,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	private int pasuecounter;
 	
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 	
 	public static int dmd;
 	public static int cash;
@@ -345,7 +345,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	void Update () {
 		
 		Friend = GameObject.FindGameObjectsWithTag("Friend");
-		ausioSource = GameObject.Find("Click");
+		audioSource = GameObject.Find("Click");
 		enemies = GameObject.FindGameObjectsWithTag("Enemy");
 		print (enemies.Length);
 		remaining_enemy.text =enemies.Length + "  / " + totalenemy.ToString();
@@ -612,14 +612,14 @@ public class Gamecontroller2 : MonoBehaviour {
 		Heath.SetActive(true);
 		Pusebtn.SetActive(true);
 		print ("asdsfgdg");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
 		AdsManager.Instance.HideAdmobSmallBannerAtTopRight();
 		
 	}
 	public void Paused()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		PauseBtn.SetActive(false);
 		Radar.SetActive(false);
 		pause =false;
@@ -640,7 +640,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	public void restart()
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Time.timeScale = 1;
 		healthbar.fillAmount=1;
 		Application.LoadLevel(Application.loadedLevel);
@@ -648,14 +648,14 @@ public class Gamecontroller2 : MonoBehaviour {
 	}
 	public void scene()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Scenes");
 		healthbar.fillAmount=1;
 	}
 	
 	public void home()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Loading");
 		Time.timeScale = 1;
 		healthbar.fillAmount=1;
@@ -666,7 +666,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	
 	public void rate()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.basegame");
 	}
 	IEnumerator wait()

@@ -61,7 +61,7 @@ public class Gamecontroller3 : MonoBehaviour {
     private int pasuecounter; // for pause menu and controller
     public AudioClip click;
 
-    private GameObject ausioSource;
+    private GameObject audioSource;
     private bool onebool;
     private bool checklvl;
     private static Gamecontroller3 instance;
@@ -309,7 +309,7 @@ public class Gamecontroller3 : MonoBehaviour {
 
         Friend = GameObject.FindGameObjectsWithTag("Friend");
 
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
 
 
         enemies = GameObject.FindGameObjectsWithTag("Enemy");
@@ -551,7 +551,7 @@ public class Gamecontroller3 : MonoBehaviour {
     public void next()
     {
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         Application.LoadLevel("Mission Selection");
     }
@@ -570,13 +570,13 @@ public class Gamecontroller3 : MonoBehaviour {
         Pusebtn.SetActive(true);
         radarSyatem.enabled = true;
         print("asdsfgdg");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
     }
     public void Paused()
     {
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         PauseBtn.SetActive(false);
         Radar.SetActive(false);
         pause = false;
@@ -592,26 +592,26 @@ public class Gamecontroller3 : MonoBehaviour {
     public void restart()
     {
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Time.timeScale = 1f;
         Application.LoadLevel(Application.loadedLevel);
     }
     public void scene()
     {
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Scenes");
     }
     public void home()
     {
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel(0);
         Time.timeScale = 1f;
     }
     public void rate()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         // Launch the URL for the current platform
         Application.OpenURL("https://play.google.com/store/apps/details?id=APP_ID_PLACEHOLDER");
     }

@@ -49,7 +49,7 @@ public class GunSeletion : MonoBehaviour
 	public Text Totalcashtext;
 	public Text Totaldiamondtext;
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 	
 	int coinss;
 
@@ -75,7 +75,7 @@ public class GunSeletion : MonoBehaviour
 	}
 	void Update ()
 	{
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		Totalcoins = PlayerPrefs.GetInt ("allcoins");
 		TotalCash = PlayerPrefs.GetInt ("allcash");
 		TotalDiamond = PlayerPrefs.GetInt ("alldmd");
@@ -364,7 +364,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void Buyguns ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		if (M5panel.activeInHierarchy && PlayerPrefs.GetInt ("M5") != 1) {
 			int a = PlayerPrefs.GetInt ("allcash");
 			if ((PlayerPrefs.GetInt ("allcash")) >= 8000) {
@@ -422,7 +422,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void Ak47btn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 6;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -436,7 +436,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void M5btn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 2;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -450,7 +450,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void M4btn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 3;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -464,7 +464,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void Sniperbtn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 1;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -478,7 +478,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void SGUNbtn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 8;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -491,7 +491,7 @@ public class GunSeletion : MonoBehaviour
 	}
 	public void Pistolbtn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 4;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -504,7 +504,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void Katanabtn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 5;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -518,7 +518,7 @@ public class GunSeletion : MonoBehaviour
 
 	public void Knifebtn ()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Guns.Counter = 7;
 		gunsprizetext.enabled = true;
 		GunprizeCoin.SetActive (true);
@@ -532,7 +532,7 @@ public class GunSeletion : MonoBehaviour
 
     public void select()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		if (Lock.activeInHierarchy) {
 			PleaseBuy.SetActive(true);
 		} else {
@@ -543,14 +543,14 @@ public class GunSeletion : MonoBehaviour
 
     public void Back()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("MainMenu");
 		AdsManager.Instance.BackPress1();
     }
 
     public void Back2()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         ButtonPanel.SetActive(true);
         GunsPanel.SetActive(false);
@@ -560,22 +560,22 @@ public class GunSeletion : MonoBehaviour
 
     public void Free()
     {
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		AdsManager.Instance.ShowAdmobRewardBasedVideo();
 		coin = coin + 100;
     }
     public void Upgreat()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
 	public void buyCoin()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel ("Store-Inapp");
 	}
 	public void BackbuyCoin()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		BuyCoinPanel.SetActive (false);
 	}
 

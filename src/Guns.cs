@@ -3,7 +3,7 @@ using UnityEngine;
 public class Guns : MonoBehaviour {
 
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 
 	public static int Counter;
 	private static Guns instance;
@@ -20,52 +20,52 @@ public class Guns : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 	}
 	
 	public void Sniper(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 1;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
 	public void Mp5(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 2;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
 	public void Mp4(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 3;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
 	public void Pistol(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 4;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
 	public void Katan(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 5;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
 	public void Ak47(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 6;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
 	public void Knife(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 7;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
 	public void ShootGun(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Counter = 8;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
 	}
     public void Sword()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Counter = 9;
         UnityEngine.SceneManagement.SceneManager.LoadScene("Select-Gun");
     }

@@ -52,7 +52,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
 
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
 
     private static LevelSelectionAttack instance;
 
@@ -79,12 +79,12 @@ public class LevelSelectionAttack : MonoBehaviour
      // Update is called once per frame
      void Update ()    
      {
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 
 
 		if(Input.GetKey(KeyCode.Escape))
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot (click);
 			Application.LoadLevel("Select-Gun");
 
 
@@ -174,7 +174,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
      public void lv1()
      {        
-		ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
 		Text4.SetActive(true);
 		LevelNo=1;
@@ -183,7 +183,7 @@ public class LevelSelectionAttack : MonoBehaviour
      
      public void lv2()
      {
-		ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
 		Text2.SetActive(true);
 		LevelNo=2;
@@ -192,7 +192,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv3()
     {
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
 		Text3.SetActive(true);
 		LevelNo=3;
@@ -201,7 +201,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv4()
     {
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
 		Text1.SetActive(true);
 		LevelNo=4;
@@ -210,7 +210,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv5()
      {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text5.SetActive(true);
 				LevelNo=5;
@@ -219,7 +219,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv6()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
         Text6.SetActive(true);
 				LevelNo=6;
@@ -228,7 +228,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv7()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
         Text7.SetActive(true);
 				LevelNo=7;
@@ -237,7 +237,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv8()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text8.SetActive(true);
 				LevelNo=8;
@@ -246,7 +246,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv9()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text9.SetActive(true);
 				LevelNo=9;
@@ -255,7 +255,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv10()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text10.SetActive(true);
 				LevelNo=10;
@@ -265,7 +265,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv11()
      {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text11.SetActive(true);
 				LevelNo=11;
@@ -274,7 +274,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv12()
      {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text12.SetActive(true);
 				LevelNo=12;
@@ -283,7 +283,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv13()
      {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text13.SetActive(true);
 				LevelNo=13;
@@ -292,7 +292,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv14()
      {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text14.SetActive(true);
 				LevelNo=14;
@@ -301,7 +301,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv15()
      {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          Instruction.SetActive(true); 
          Text15.SetActive(true);
 				LevelNo=15;
@@ -310,7 +310,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv16()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
         Text16.SetActive(true);
 				LevelNo=16;
@@ -319,7 +319,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv117()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
         Text17.SetActive(true);
 				LevelNo=17;
@@ -328,7 +328,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv118()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
         Text18.SetActive(true);
 				LevelNo=18;
@@ -337,7 +337,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv19()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
         Text19.SetActive(true);
 				LevelNo=19;
@@ -346,7 +346,7 @@ public class LevelSelectionAttack : MonoBehaviour
 
     public void lv20()
     {        
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Instruction.SetActive(true); 
         Text20.SetActive(true);
 				LevelNo=20;
@@ -356,14 +356,14 @@ public class LevelSelectionAttack : MonoBehaviour
     
      public void back()
      {
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
         Application.LoadLevel("Select-Gun");
 		AdsManager.Instance.BackPress1();
      }
 
      public void Ok()
      {
-				ausioSource.GetComponent<AudioSource>().PlayOneShot (click);
+				audioSource.GetComponent<AudioSource>().PlayOneShot (click);
          StartCoroutine("gameplay");        
          loading.SetActive(true);
 		AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();

@@ -67,7 +67,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	public GameObject Text20;	
 	
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
     /// <summary>
     /// Set in Start, so Instance is null for any caller that runs before this object's Start.
@@ -96,13 +96,13 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	        
 		// Looked up every frame. The button handlers use this cached reference, so they need an
 		// object named "Click" with an AudioSource, and at least one Update must have run first.
-		ausioSource = GameObject.Find("Click");
+		audioSource = GameObject.Find("Click");
 		
 		// On Android the back key arrives as Escape. GetKey stays true on every frame the key is
 		// held.
 		if(Input.GetKey(KeyCode.Escape))
 		{ 
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);		
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);		
 			Application.LoadLevel("Select-Gun");
 		}
 
@@ -207,7 +207,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv1()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text4.SetActive(true);
 	 LevelNo= 1;	
@@ -217,7 +217,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv2()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text2.SetActive(true);
 	 LevelNo= 2;	
@@ -225,7 +225,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv3()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text3.SetActive(true);
 	 LevelNo= 3;	
@@ -233,7 +233,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv4()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text1.SetActive(true);
 	 LevelNo= 4;	
@@ -241,7 +241,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv5()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text5.SetActive(true);
 	 LevelNo= 5;	
@@ -249,7 +249,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv6()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text6.SetActive(true);
 	 LevelNo= 6;	
@@ -257,7 +257,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv7()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text7.SetActive(true);
 	 LevelNo= 7;	
@@ -265,7 +265,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv8()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text8.SetActive(true);
 	 LevelNo= 8;	
@@ -273,7 +273,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv9()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text9.SetActive(true);
 	 LevelNo= 9;	
@@ -282,7 +282,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	
 	public void lv10()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text10.SetActive(true);
 	 LevelNo= 10;	
@@ -290,7 +290,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv11()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text11.SetActive(true);
 	 LevelNo= 11;	
@@ -298,7 +298,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv12()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text12.SetActive(true);
 	 LevelNo= 12;	
@@ -306,7 +306,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv13()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text13.SetActive(true);
 	 LevelNo= 13;	
@@ -314,7 +314,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv14()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text14.SetActive(true);
 	 LevelNo= 14;	
@@ -322,7 +322,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	}
 	public void lv15()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text15.SetActive(true);
 	 LevelNo= 15;	
@@ -331,7 +331,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 
 	public void lv16()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text16.SetActive(true);
 	 LevelNo= 16;	
@@ -340,7 +340,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 
 	public void lv117()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text17.SetActive(true);
 	 LevelNo= 17;	
@@ -349,7 +349,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 
 	public void lv118()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text18.SetActive(true);
 	 LevelNo= 18;	
@@ -358,7 +358,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 
 	public void lv19()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text19.SetActive(true);
 	 LevelNo= 19;	
@@ -367,7 +367,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 
 	public void lv20()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text20.SetActive(true);
 	 LevelNo= 20;	
@@ -377,7 +377,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 
 	public void back()
 	{
-    	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+    	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Select-Gun");
 	}
 	
@@ -386,7 +386,7 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 	/// </summary>
 	public void Ok()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		StartCoroutine("gameplay");
 		loading.SetActive(true);
 	}

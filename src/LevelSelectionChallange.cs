@@ -40,7 +40,7 @@ public class LevelSelectionChallange : MonoBehaviour {
 	
 	
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 	
 	/// <summary>
 	/// timeScale is reset so the 3-second WaitForSeconds in gameplay runs even if the previous
@@ -55,7 +55,7 @@ public class LevelSelectionChallange : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	        
-		ausioSource = GameObject.Find("Click");
+		audioSource = GameObject.Find("Click");
 		
 		 // Fill grows per frame, not per second, so its speed depends on frame rate. At 60 fps it
 		 // gains 0.0035 × 180 = 0.63 in the 3 seconds before the scene loads. Image clamps
@@ -65,7 +65,7 @@ public class LevelSelectionChallange : MonoBehaviour {
 		
 		if(Input.GetKey(KeyCode.Escape))
 		{ 
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);		
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);		
 			Application.LoadLevel("Selct-Scen");
 		}
 		
@@ -114,63 +114,63 @@ public class LevelSelectionChallange : MonoBehaviour {
 	/// </summary>
 	public void lv1()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text1.SetActive(true);
 	 LevelNo= 1;	
 	}
 	public void lv2()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text2.SetActive(true);
 	 LevelNo= 2;	
 	}
 	public void lv3()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text3.SetActive(true);
 	 LevelNo= 3;	
 	}
 	public void lv4()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text4.SetActive(true);
 	 LevelNo= 4;	
 	}
 	public void lv5()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text5.SetActive(true);
 	 LevelNo= 5;	
 	}
 	public void lv6()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text6.SetActive(true);
 	 LevelNo= 6;	
 	}
 	public void lv7()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text7.SetActive(true);
 	 LevelNo= 7;	
 	}
 	public void lv8()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text8.SetActive(true);
 	 LevelNo= 8;	
 	}
 	public void lv9()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text9.SetActive(true);
 	 LevelNo= 9;	
@@ -178,7 +178,7 @@ public class LevelSelectionChallange : MonoBehaviour {
 	
 	public void lv10()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Instruction.SetActive(true);	
 		Text9.SetActive(true);
 	 LevelNo= 10;	
@@ -187,7 +187,7 @@ public class LevelSelectionChallange : MonoBehaviour {
 	
 	public void back()
 	{
-    	ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+    	audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Selct-Scen");
 	}
 	
@@ -196,7 +196,7 @@ public class LevelSelectionChallange : MonoBehaviour {
 	/// </summary>
 	public void Ok()
 	{
-		 ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		 audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		StartCoroutine("gameplay");
 		loading.SetActive(true);
 	}
