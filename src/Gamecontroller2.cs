@@ -89,7 +89,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	{
 		Env.SetActive(true);
 		player2 = GameObject.FindGameObjectWithTag("Player");
-		if ((LevelSelectionAttack.LevelNo) == 1)
+		if (LevelSelectionAttack.LevelNo == 1)
 		{
 			playerTag.transform.position = new Vector3(16.3f,74.63325f,-79.57f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -98,7 +98,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv1.SetActive(true);
 			totalenemy = 4;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 2)
+		if (LevelSelectionAttack.LevelNo == 2)
 		{
 			playerTag.transform.position = new Vector3(11.4f,74.63325f,-72.9f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -107,7 +107,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv2.SetActive(true);
 			totalenemy = 5;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 3)
+		if (LevelSelectionAttack.LevelNo == 3)
 		{
 			playerTag.transform.position = new Vector3(-34.58737f,74.8f,-179.5938f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -116,7 +116,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv3.SetActive(true);
 			totalenemy = 7;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 4)
+		if (LevelSelectionAttack.LevelNo == 4)
 		{
 			playerTag.transform.position = new Vector3(-16.34f,74.8f,-106.9f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -125,7 +125,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv4.SetActive(true);
 			totalenemy = 5;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 5)
+		if (LevelSelectionAttack.LevelNo == 5)
 		{
 			playerTag.transform.position = new Vector3(-89.3f,74.8f,-67.1f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -134,7 +134,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv5.SetActive(true);
 			totalenemy = 5;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 6)
+		if (LevelSelectionAttack.LevelNo == 6)
 		{
 			playerTag.transform.position = new Vector3(-1187.2f,122f,-76f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -143,7 +143,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv6.SetActive(true);
 			totalenemy = 6;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 7)
+		if (LevelSelectionAttack.LevelNo == 7)
 		{
 			playerTag.transform.position = new Vector3(-1079.18f,124f,-15f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -152,7 +152,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv7.SetActive(true);
 			totalenemy = 6;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 8)
+		if (LevelSelectionAttack.LevelNo == 8)
 		{
 			playerTag.transform.position = new Vector3(-1187.2f,122f,-76f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -161,7 +161,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv8.SetActive(true);
 			totalenemy = 5;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 9)
+		if (LevelSelectionAttack.LevelNo == 9)
 		{
 			playerTag.transform.position = new Vector3(-1063f,116.6f,-52f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -170,7 +170,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv9.SetActive(true);
 			totalenemy = 6;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 10)
+		if (LevelSelectionAttack.LevelNo == 10)
 		{
 			playerTag.transform.position = new Vector3(-1187.1f,119.6f,-125.4f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -179,7 +179,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv10.SetActive(true);
 			totalenemy = 6;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 11)
+		if (LevelSelectionAttack.LevelNo == 11)
 		{
 			playerTag.transform.position = new Vector3(39.6f,74.8f,-155.9f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -188,7 +188,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv11.SetActive(true);
 			totalenemy = 6;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 12)
+		if (LevelSelectionAttack.LevelNo == 12)
 		{
 			playerTag.transform.position = new Vector3(87.5f,74.8f,-94.6f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -197,7 +197,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv12.SetActive(true);
 			totalenemy = 7;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 13)
+		if (LevelSelectionAttack.LevelNo == 13)
 		{
 			playerTag.transform.position = new Vector3(106.6f,74.8f,-178f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -206,7 +206,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv13.SetActive(true);
 			totalenemy = 8;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 14)
+		if (LevelSelectionAttack.LevelNo == 14)
 		{
 			playerTag.transform.position = new Vector3(159.9f,74.8f,-127.45f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -215,7 +215,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv14.SetActive(true);
 			totalenemy = 7;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 15)
+		if (LevelSelectionAttack.LevelNo == 15)
 		{
 			playerTag.transform.position = new Vector3(159.9f,74.8f,-88.09f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -224,7 +224,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv15.SetActive(true);
 			totalenemy = 7;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 16)
+		if (LevelSelectionAttack.LevelNo == 16)
 		{
 			playerTag.transform.position = new Vector3(53.82f,74.8f,-88.09f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -233,7 +233,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv16.SetActive(true);
 			totalenemy = 5;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 17)
+		if (LevelSelectionAttack.LevelNo == 17)
 		{
 			playerTag.transform.position = new Vector3(166.7f,74.8f,-238.9f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -242,7 +242,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv17.SetActive(true);
 			totalenemy = 6;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 18)
+		if (LevelSelectionAttack.LevelNo == 18)
 		{
 			playerTag.transform.position = new Vector3(156.2f,74.8f,-130.23f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -251,7 +251,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv18.SetActive(true);
 			totalenemy = 7;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 19)
+		if (LevelSelectionAttack.LevelNo == 19)
 		{
 			playerTag.transform.position = new Vector3(106.3f,74.8f,-128.1f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -260,7 +260,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			lv19.SetActive(true);
 			totalenemy = 6;
 		}
-		if ((LevelSelectionAttack.LevelNo) == 20)
+		if (LevelSelectionAttack.LevelNo == 20)
 		{
 			playerTag.transform.position = new Vector3(59.7f,74.8f,-223.6f);
 			Vector3 temp = transform.rotation.eulerAngles;
@@ -396,9 +396,9 @@ public class Gamecontroller2 : MonoBehaviour {
 			PlayerPrefs.SetInt("allcash",SaveCash);
 			SaveDmd += dmd;
 			PlayerPrefs.SetInt("alldmd",SaveDmd);
-			totalGold.text = string.Empty + SaveDmd.ToString();
-			TotalCoin.text = string.Empty + SaveCoins.ToString();
-			TotalCash.text = string.Empty + SaveCash.ToString();
+			totalGold.text = SaveDmd.ToString();
+			TotalCoin.text = SaveCoins.ToString();
+			TotalCash.text = SaveCash.ToString();
 			if(LevelSelectionAttack.LevelNo == 1)
 			{
 				PlayerPrefs.SetInt("lv11",1);

@@ -362,9 +362,9 @@ public class Gamecontroller3 : MonoBehaviour {
 
             PlayerPrefs.SetInt("alldmd", SaveDmd);
 
-            totalGold.text = string.Empty + SaveDmd.ToString();
-            TotalCoin.text = string.Empty + SaveCoins.ToString();
-            TotalCash.text = string.Empty + SaveCash.ToString();
+            totalGold.text = SaveDmd.ToString();
+            TotalCoin.text = SaveCoins.ToString();
+            TotalCash.text = SaveCash.ToString();
 
             if (LevelSelectionAttack2.LevelNo == 1)
             {

@@ -79,9 +79,9 @@ public class GunSeletion : MonoBehaviour
 		Totalcoins = PlayerPrefs.GetInt ("allcoins");
 		TotalCash = PlayerPrefs.GetInt ("allcash");
 		TotalDiamond = PlayerPrefs.GetInt ("alldmd");
-		Totalcointext.text = "" + Totalcoins.ToString ();
-		Totalcashtext.text = "" + TotalCash.ToString ();
-		Totaldiamondtext.text = "" + TotalDiamond.ToString ();
+		Totalcointext.text = Totalcoins.ToString ();
+		Totalcashtext.text = TotalCash.ToString ();
+		Totaldiamondtext.text = TotalDiamond.ToString ();
 
 		if (Guns.Counter == 1) {
 			Sniper.SetActive (true);
@@ -260,7 +260,7 @@ public class GunSeletion : MonoBehaviour
 				GunPrizeDmd.SetActive (false);
 				Lock.SetActive (true);
 				Unlock.SetActive (false);
-				gunsprizetext.text = "15000".ToString ();
+				gunsprizetext.text = "15000";
 			}
 		}
 		if (M5panel.activeInHierarchy) {
@@ -280,7 +280,7 @@ public class GunSeletion : MonoBehaviour
 				GunprizeCoin.SetActive (false);
 				GunPrizeCash.SetActive (true);
 				GunPrizeDmd.SetActive (false);
-				gunsprizetext.text = "8000".ToString ();
+				gunsprizetext.text = "8000";
 			}
 		}
 		if (Ak47panel.activeInHierarchy) {
@@ -299,7 +299,7 @@ public class GunSeletion : MonoBehaviour
 				GunprizeCoin.SetActive (true);
 				GunPrizeCash.SetActive (false);
 				GunPrizeDmd.SetActive (false);
-				gunsprizetext.text = "30000".ToString ();
+				gunsprizetext.text = "30000";
 			}
 		}
 		if (Sniperpanel.activeInHierarchy) {
@@ -319,7 +319,7 @@ public class GunSeletion : MonoBehaviour
 				GunprizeCoin.SetActive (false);
 				GunPrizeCash.SetActive (false);
 				GunPrizeDmd.SetActive (true);
-				gunsprizetext.text = "100000".ToString ();
+				gunsprizetext.text = "100000";
 			}
 		}
 		if (Pistolpanel.activeInHierarchy) {
@@ -329,7 +329,7 @@ public class GunSeletion : MonoBehaviour
 			GunprizeCoin.SetActive (false);
 			GunPrizeCash.SetActive (false);
 			GunPrizeDmd.SetActive (false);
-			gunsprizetext.text = "".ToString ();
+			gunsprizetext.text = "";
 		}
 		if (Knifepanel.activeInHierarchy) {
 			Unlock.SetActive (true);
@@ -338,7 +338,7 @@ public class GunSeletion : MonoBehaviour
 			GunprizeCoin.SetActive (false);
 			GunPrizeCash.SetActive (false);
 			GunPrizeDmd.SetActive (false);
-			gunsprizetext.text = "".ToString ();
+			gunsprizetext.text = "";
 		}
 		if (Katanapanel.activeInHierarchy) {
 			Unlock.SetActive (true);
@@ -347,7 +347,7 @@ public class GunSeletion : MonoBehaviour
 			GunprizeCoin.SetActive (false);
 			GunPrizeCash.SetActive (false);
 			GunPrizeDmd.SetActive (false);
-			gunsprizetext.text = "".ToString ();
+			gunsprizetext.text = "";
 		}
         if (Swaordpanel.activeInHierarchy)
         {
@@ -357,7 +357,7 @@ public class GunSeletion : MonoBehaviour
             GunprizeCoin.SetActive(false);
             GunPrizeCash.SetActive(false);
             GunPrizeDmd.SetActive(false);
-            gunsprizetext.text = "".ToString();
+            gunsprizetext.text = "";
         }
     }
 
