@@ -287,7 +287,6 @@ public class Gamecontroller2 : MonoBehaviour {
 		print (SaveCoins);
 		onebool = false;
 		mybool = false;
-		onebool = false;
 		checklvl = false;
 		lvlfailled = false;
 		pause = false;

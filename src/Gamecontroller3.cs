@@ -255,8 +255,6 @@ public class Gamecontroller3 : MonoBehaviour {
         onebool = false;
 
         mybool = false;
-
-        onebool = false;
         checklvl = false;
         lvlfailled = false; //failed level for lose
         pause = false;  //pause for pause

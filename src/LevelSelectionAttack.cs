@@ -66,8 +66,6 @@ public class LevelSelectionAttack : MonoBehaviour
         instance = this;
 
 		Time.timeScale =1;
-
-        instance = this;
 		LevelNo=0;
 
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft();

@@ -86,8 +86,6 @@ public class LevelSelectionAttack2 : MonoBehaviour {
 		// and loading coroutines would never resume.
 		Time.timeScale=1;	
 
-        instance = this;
-
         LevelNo = 0;       
 	}
 	
