@@ -49,7 +49,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	private int totalenemy;
 	private bool addds;
 	private int counter;
-	private int pasuecounter;
+	private int pausecounter;
 	
 	public AudioClip click;
 	private GameObject audioSource;
@@ -64,7 +64,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	private bool goldCheck;
 	private bool onebool;
 	private bool checklvl;
-	private bool mybool;
+	private bool levelOver;
 	public GameObject M4,ShootGun,M5,Ak47,Sniper,Env,Mines,Minebtn;
 	private bool myAd;
 	
@@ -286,7 +286,7 @@ public class Gamecontroller2 : MonoBehaviour {
 		SaveDmd = PlayerPrefs.GetInt ("alldmd");
 		print (SaveCoins);
 		onebool = false;
-		mybool = false;
+		levelOver = false;
 		checklvl = false;
 		lvlfailled = false;
 		pause = false;
@@ -352,7 +352,7 @@ public class Gamecontroller2 : MonoBehaviour {
 		{
 			healthbar.fillAmount = 1;
 		}
-		if(lvlfailled && !mybool)
+		if(lvlfailled && !levelOver)
 		{
 			Radar.SetActive(false);
 			FpsUI.SetActive (false);
@@ -362,7 +362,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			Control.SetActive(false);
 			Heath.SetActive(false);
 			Pusebtn.SetActive(false);
-			mybool = true;
+			levelOver = true;
 			lvlfailled = false;
 			
 			if(!myAd)
@@ -373,7 +373,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			}
 			Time.timeScale = 0;
 		}
-		if(clear && !mybool)
+		if(clear && !levelOver)
 		{
 			Time.timeScale = 0;
 			MainCam.SetActive(false);
@@ -480,7 +480,7 @@ public class Gamecontroller2 : MonoBehaviour {
 				PlayerPrefs.SetInt("lv29",1);
 			}
 			PlayerPrefs.Save();
-			mybool = true;
+			levelOver = true;
 			clear = false;
 			if(!myAd)
 			{

@@ -58,7 +58,7 @@ public class Gamecontroller3 : MonoBehaviour {
 
     private int counter;
 
-    private int pasuecounter; // for pause menu and controller
+    private int pausecounter; // for pause menu and controller
     public AudioClip click;
 
     private GameObject audioSource;
@@ -82,7 +82,7 @@ public class Gamecontroller3 : MonoBehaviour {
     public Text TotalCoin2;
     public Text TotalCash2;
     private bool goldCheck;
-    private bool mybool;
+    private bool levelOver;
    
     public GameObject M4;
     public GameObject ShootGun;
@@ -254,7 +254,7 @@ public class Gamecontroller3 : MonoBehaviour {
         print(SaveCoins);
         onebool = false;
 
-        mybool = false;
+        levelOver = false;
         checklvl = false;
         lvlfailled = false; //failed level for lose
         pause = false;  //pause for pause
@@ -314,7 +314,7 @@ public class Gamecontroller3 : MonoBehaviour {
         print(enemies.Length);
         remaining_enemy.text = enemies.Length + "  / " + totalenemy.ToString();
 
-        if ((lvlfailled || Friend.Length <= 0) && !mybool)
+        if ((lvlfailled || Friend.Length <= 0) && !levelOver)
         {
             Time.timeScale = 0f;
             Radar.SetActive(false);
@@ -326,9 +326,9 @@ public class Gamecontroller3 : MonoBehaviour {
             Control.SetActive(false);
             Heath.SetActive(false);
             Pusebtn.SetActive(false);
-            mybool = true;
+            levelOver = true;
         }
-        if (clear && !mybool)
+        if (clear && !levelOver)
         {
             Time.timeScale = 0f;
             checklvl = true;
@@ -445,7 +445,7 @@ public class Gamecontroller3 : MonoBehaviour {
             }
             PlayerPrefs.Save();
 
-            mybool = true;
+            levelOver = true;
         }
 
         if (enemies.Length <= 0 && healthbar.fillAmount > 0)

@@ -43,7 +43,7 @@ public class GunSeletion : MonoBehaviour
 	bool m5bool;
 	bool sniperbool;
 	bool ak47bool;
-	bool shoogunbool;
+	bool shootgunbool;
 	public Text gunsprizetext;
 	public Text Totalcointext;
 	public Text Totalcashtext;
@@ -67,7 +67,7 @@ public class GunSeletion : MonoBehaviour
 		m5bool = false;
 		ak47bool = false;
 		sniperbool = false;
-		shoogunbool = false;
+		shootgunbool = false;
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
 		AdsManager.Instance.ShowAdmobSmallBannerTopLeft();
@@ -252,7 +252,7 @@ public class GunSeletion : MonoBehaviour
 				GunprizeCoin.SetActive (false);
 				GunPrizeCash.SetActive (false);
 				GunPrizeDmd.SetActive (false);
-				shoogunbool = true;
+				shootgunbool = true;
 			} else {
 				Buybtn.SetActive (true);
 				GunprizeCoin.SetActive (true);
